@@ -48,13 +48,15 @@ namespace ClusterAwareness.Tests
         }
 
         [Fact]
-        public void DagClusterInformationIgnoresNameCase()
+        public void DagClusterInformationIgnoresNameCaseAndDescribesItself()
         {
             DagClusterInformation upper = new DagClusterInformation(DagClusterType.Exchange, "DAG1");
             DagClusterInformation lower = new DagClusterInformation(DagClusterType.Exchange, "dag1");
             Assert.True(upper.Equals(lower));
             Assert.Equal(upper.GetHashCode(), lower.GetHashCode());
             Assert.False(upper.Equals(new DagClusterInformation(DagClusterType.No, "DAG1")));
+            Assert.Equal("Exchange DAG cluster DAG1", upper.ToString());
+            Assert.Equal("No DAG cluster", DagClusterInformation.NoDag.ToString());
         }
 
         [Fact]

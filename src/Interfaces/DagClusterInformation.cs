@@ -52,9 +52,8 @@ namespace ClusterAwareness.Interfaces
 
         public override string ToString()
         {
-            // No space precedes the name, so Exchange with "DAG1" gives "Exchange DAG
-            // clusterDAG1".
-            return string.Format("{0} DAG cluster{1}", ClusterType, IsPresent ? Name : string.Empty);
+            // Exchange with "DAG1" gives "Exchange DAG cluster DAG1"; NoDag gives "No DAG cluster".
+            return string.Format("{0} DAG cluster{1}", ClusterType, IsPresent ? " " + Name : string.Empty);
         }
     }
 }
