@@ -53,6 +53,7 @@ namespace ClusterAwareness.Tests
             DagClusterInformation upper = new DagClusterInformation(DagClusterType.Exchange, "DAG1");
             DagClusterInformation lower = new DagClusterInformation(DagClusterType.Exchange, "dag1");
             Assert.True(upper.Equals(lower));
+            Assert.True(upper.Equals((object)lower));
             Assert.Equal(upper.GetHashCode(), lower.GetHashCode());
             Assert.False(upper.Equals(new DagClusterInformation(DagClusterType.No, "DAG1")));
             Assert.Equal("Exchange DAG cluster DAG1", upper.ToString());

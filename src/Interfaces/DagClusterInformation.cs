@@ -38,6 +38,11 @@ namespace ClusterAwareness.Interfaces
                    && string.Compare(Name, other.Name, StringComparison.OrdinalIgnoreCase) == 0;
         }
 
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as DagClusterInformation);
+        }
+
         /// <summary>
         /// Must use the same case-insensitive comparer as Equals, or equal values would hash
         /// differently.
