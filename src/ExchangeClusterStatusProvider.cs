@@ -19,14 +19,14 @@ namespace ClusterAwareness
         /// </summary>
         public ExchangeClusterStatus GetExchangeClusterStatus()
         {
-            DagClusterInformation canonicalDagClusterInformation = _dagClusterWatcher.ClusterInformation;
-            if (canonicalDagClusterInformation.IsPresent == false)
+            DagClusterInformation dagClusterInformation = _dagClusterWatcher.ClusterInformation;
+            if (dagClusterInformation.IsPresent == false)
             {
                 // Without a cluster, the server's own name stands in as the cluster name, so
                 // callers always get a non-empty identity.
                 return new ExchangeClusterStatus(_serverFqdn, ClusterType.No);
             }
-            return new ExchangeClusterStatus(canonicalDagClusterInformation.Name, ClusterType.Dag);
+            return new ExchangeClusterStatus(dagClusterInformation.Name, ClusterType.Dag);
         }
     }
 }
